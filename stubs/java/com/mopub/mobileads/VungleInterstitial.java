@@ -1,0 +1,36 @@
+// Stand-in for the adapter's com.mopub.mobileads.VungleInterstitial: loads a placement through the router.
+package com.mopub.mobileads;
+
+import android.app.Activity;
+import android.content.Context;
+import com.mopub.common.LifecycleListener;
+
+public class VungleInterstitial extends BaseAd {
+    private String placementId = "";
+
+    @Override
+    protected String getAdNetworkId() {
+        return placementId;
+    }
+
+    @Override
+    protected LifecycleListener getLifecycleListener() {
+        return null;
+    }
+
+    @Override
+    protected boolean checkAndInitializeSdk(Activity launcherActivity, AdData adData) {
+        return VungleRouter.getInstance().initialize();
+    }
+
+    @Override
+    protected void load(Context context, AdData adData) {
+        placementId = VungleRouter.getInstance().register(adData);
+    }
+
+    @Override
+    protected void onInvalidate() {
+        VungleRouter.getInstance().unregister(placementId);
+        placementId = "";
+    }
+}
