@@ -57,6 +57,7 @@ namespace Android.Runtime {
 			public byte IgnoreUnrecognized;
 		}
 
+		static readonly object gate = new object ();
 		static IntPtr vm;
 		[ThreadStatic] internal static IntPtr env;
 
@@ -65,7 +66,7 @@ namespace Android.Runtime {
 			get {
 				if (env != IntPtr.Zero)
 					return env;
-				lock (typeof (JNIEnv)) {
+				lock (gate) {
 					if (vm == IntPtr.Zero) {
 						Start ();
 						return env;

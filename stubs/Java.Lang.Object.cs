@@ -66,7 +66,7 @@ namespace Java.Lang {
 		static int IdentityHash (IntPtr value)
 		{
 			var args = stackalloc JniArgumentValue [] { new JniArgumentValue (value) };
-			return JNIEnv.CallStaticIntMethod (system.JniPeerType.PeerReference.Handle, system.MethodID ("identityHashCode.(Ljava/lang/Object;)I", true), args);
+			return JNIEnv.CallStaticIntMethod (system.Class, system.MethodID ("identityHashCode.(Ljava/lang/Object;)I", true), args);
 		}
 
 		static Object PeekObject (IntPtr handle)
@@ -109,7 +109,7 @@ namespace Java.Lang {
 						if (m.GetCustomAttribute<RegisterAttribute> () is { Connector.Length: > 0 } r
 								&& type.GetMethod (m.Name, AnyInstance, m.GetParameters ().Select (p => p.ParameterType).ToArray ()).DeclaringType.GetCustomAttribute<RegisterAttribute> (false) is not { DoNotGenerateAcw: true })
 							overridden.Add (r.Name + "." + r.Signature);
-				kls = members.JniPeerType.PeerReference.Handle;
+				kls = members.Class;
 				if (overridden.Count > 0) {
 					var name = JNIEnv.NewString (type.FullName);
 					var list = JNIEnv.NewString (string.Join (" ", overridden));
@@ -147,7 +147,7 @@ namespace Java.Lang {
 				var result = Handler (peer.GetType (), JNIEnv.GetString (name, JniHandleOwnership.DoNotTransfer), sig).DynamicInvoke (arguments.ToArray ());
 				if (result is bool value) {
 					var boxed = stackalloc JniArgumentValue [] { new JniArgumentValue (value) };
-					return JNIEnv.CallStaticObjectMethod (boolean.JniPeerType.PeerReference.Handle, boolean.MethodID ("valueOf.(Z)Ljava/lang/Boolean;", true), boxed);
+					return JNIEnv.CallStaticObjectMethod (boolean.Class, boolean.MethodID ("valueOf.(Z)Ljava/lang/Boolean;", true), boxed);
 				}
 				return result is IntPtr reference ? reference : IntPtr.Zero;
 			} catch (Exception e) {
