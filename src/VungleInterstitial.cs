@@ -174,8 +174,8 @@ namespace Com.Mopub.Mobileads {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// A null managed argument is passed to Java as null.
-				__args [0] = new JniArgumentValue ((launcherActivity == null) ? IntPtr.Zero : ((global::Java.Lang.Object) launcherActivity).Handle);
-				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : ((global::Java.Lang.Object) adData).Handle);
+				__args [0] = new JniArgumentValue ((launcherActivity == null) ? IntPtr.Zero : launcherActivity.Handle);
+				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : adData.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod ("checkAndInitializeSdk.(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", this, __args);
 				return __rm;
 			} finally {
@@ -206,8 +206,8 @@ namespace Com.Mopub.Mobileads {
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : ((global::Java.Lang.Object) adData).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
+				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : adData.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("load.(Landroid/content/Context;Lcom/mopub/mobileads/AdData;)V", this, __args);
 			} finally {
 				global::System.GC.KeepAlive (context);

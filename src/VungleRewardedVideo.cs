@@ -171,8 +171,8 @@ namespace Com.Mopub.Mobileads {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// A null argument is sent to Java as a null reference rather than rejected here.
-				__args [0] = new JniArgumentValue ((launcherActivity == null) ? IntPtr.Zero : ((global::Java.Lang.Object) launcherActivity).Handle);
-				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : ((global::Java.Lang.Object) adData).Handle);
+				__args [0] = new JniArgumentValue ((launcherActivity == null) ? IntPtr.Zero : launcherActivity.Handle);
+				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : adData.Handle);
 				// The Java boolean is returned unchanged. A false result raises nothing here.
 				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod ("checkAndInitializeSdk.(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", this, __args);
 				return __rm;
@@ -212,8 +212,8 @@ namespace Com.Mopub.Mobileads {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// As above, null arguments become Java nulls and both wrappers are kept alive past
 				// the call.
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : ((global::Java.Lang.Object) adData).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
+				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : adData.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("load.(Landroid/content/Context;Lcom/mopub/mobileads/AdData;)V", this, __args);
 			} finally {
 				global::System.GC.KeepAlive (context);
