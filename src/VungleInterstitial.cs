@@ -164,8 +164,7 @@ namespace Com.Mopub.Mobileads {
 			var __this = global::Java.Lang.Object.GetObject<VungleInterstitial> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var launcherActivity = global::Java.Lang.Object.GetObject<global::Android.App.Activity> (native_launcherActivity, JniHandleOwnership.DoNotTransfer);
 			var adData = global::Java.Lang.Object.GetObject<global::MoPub.MobileAds.AdData> (native_adData, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.CheckAndInitializeSdk (launcherActivity, adData);
-			return __ret;
+			return __this.CheckAndInitializeSdk (launcherActivity, adData);
 		}
 
 		[global::Android.Runtime.Register ("checkAndInitializeSdk", "(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", "GetCheckAndInitializeSdk_Landroid_app_Activity_Lcom_mopub_mobileads_AdData_Handler")]
@@ -176,8 +175,7 @@ namespace Com.Mopub.Mobileads {
 				// A null managed argument is passed to Java as null.
 				__args [0] = new JniArgumentValue ((launcherActivity == null) ? IntPtr.Zero : launcherActivity.Handle);
 				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : adData.Handle);
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod ("checkAndInitializeSdk.(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("checkAndInitializeSdk.(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", this, __args);
 			} finally {
 				// The wrappers stay alive until the Java call returns. Otherwise a collection
 				// could release their handles while the call is still in progress.

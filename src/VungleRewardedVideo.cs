@@ -159,8 +159,7 @@ namespace Com.Mopub.Mobileads {
 			// reference arrives here as a null object and is passed on unchanged.
 			global::Android.App.Activity launcherActivity = global::Java.Lang.Object.GetObject<global::Android.App.Activity> (native_launcherActivity, JniHandleOwnership.DoNotTransfer);
 			global::MoPub.MobileAds.AdData adData = global::Java.Lang.Object.GetObject<global::MoPub.MobileAds.AdData> (native_adData, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.CheckAndInitializeSdk (launcherActivity, adData);
-			return __ret;
+			return __this.CheckAndInitializeSdk (launcherActivity, adData);
 		}
 #pragma warning restore 0169
 
@@ -174,8 +173,7 @@ namespace Com.Mopub.Mobileads {
 				__args [0] = new JniArgumentValue ((launcherActivity == null) ? IntPtr.Zero : launcherActivity.Handle);
 				__args [1] = new JniArgumentValue ((adData == null) ? IntPtr.Zero : adData.Handle);
 				// The Java boolean is returned unchanged. A false result raises nothing here.
-				var __rm = _members.InstanceMethods.InvokeVirtualBooleanMethod ("checkAndInitializeSdk.(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", this, __args);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualBooleanMethod ("checkAndInitializeSdk.(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", this, __args);
 			} finally {
 				// Keeps the argument wrappers alive until the JNI call returns. Otherwise the GC
 				// could collect one and release its handle mid-call.
