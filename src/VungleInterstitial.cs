@@ -82,10 +82,10 @@ namespace Com.Mopub.Mobileads {
 			try {
 				// GetType() makes a managed subclass create its own Java counterpart instead of
 				// the base class.
-				var __id = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The local reference is taken over and released here, so it is not leaked or
 				// freed twice.
-				SetHandle (__id.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
